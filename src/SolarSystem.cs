@@ -240,7 +240,7 @@ namespace SolarSystem
             // The skybox is drawn with depth writes switched off, so it always stays behind the
             // planets drawn after it. Depth writes must be switched back on before any other
             // object is drawn.
-            Gl.glDepthMask(Gl.GL_FALSE);
+            Gl.glDepthMask(false);
             // LIGHT2 gives the skybox an ambient level of 0.9 and is switched off straight after.
             // This keeps the backdrop bright without lighting the planets with it.
             Gl.glEnable(Gl.GL_LIGHT2);
@@ -252,7 +252,7 @@ namespace SolarSystem
             skyBox.RenderSkybox(camera.Position, new System.Windows.Media.Media3D.Vector3D(PLUTO_POSITION.X*2.2, PLUTO_POSITION.X * 2.2, PLUTO_POSITION.X * 2.2),
                 textures[14]);
             Gl.glDisable(Gl.GL_LIGHT2);
-            Gl.glDepthMask(Gl.GL_TRUE);
+            Gl.glDepthMask(true);
 
             Gl.glPushMatrix();
             Gl.glMatrixMode(Gl.GL_PROJECTION);
