@@ -126,7 +126,12 @@ namespace SolarSystem
             if (fullscreen)
             {
                 Glut.glutGameModeString(resolution);
-                Glut.glutEnterGameMode();
+                if (Glut.glutEnterGameMode() == 0)
+                {
+                    Glut.glutInitWindowPosition(0, 0);
+                    win = Glut.glutCreateWindow("Solar System");
+                    Glut.glutFullScreen();
+                }
                 Glut.glutSetCursor(Glut.GLUT_CURSOR_NONE);
                 windowSizeX = Convert.ToInt32(resolution.Split('x')[0]);
                 // A game mode string such as "1920x1080:32" gives a width of 1920 and a height of
