@@ -435,10 +435,11 @@ namespace SolarSystem
                     _animation = !_animation;
                     break;
                 case 27: //escape
-                    // Textures are deleted here, but the main loop keeps running. In windowed mode
-                    // there is no game mode to leave.
+                    // Leaving game mode closes its window; a plain window is destroyed, so the
+                    // main loop ends either way.
                     Glut.glutLeaveGameMode();
                     Gl.glDeleteTextures(MAX_TEXTURES, textures);
+                    if (win != 0) Glut.glutDestroyWindow(win);
                     break;
                 case 32:
                     _orbits = !_orbits;
