@@ -360,9 +360,9 @@ namespace SolarSystem
 				Gl.glRotated(orbitUranus, 0.0, 0.0, 1.0);
 				Planet.DrawPlanetGlu(URANUS_RADIUS, URANUS_POSITION, textures[8], URANUS_INCLINE, ((orbitUranus * 360) % 360));
             if (_orbits) Orbit.Draw(SUN_POSITION, URANUS_POSITION.X, 0, 255, 32);
-            // Uranus's rings use texture 11, the Saturn ring texture. The rings are turned an
+            // Uranus's rings use texture 12, the Uranus ring texture. The rings are turned an
             // extra 90 degrees on top of Uranus's tilt.
-            Planet.DrawPlanetaryRings(URANUS_POSITION, 120, 216, textures[11], 25, URANUS_INCLINE + 90);
+            Planet.DrawPlanetaryRings(URANUS_POSITION, 120, 216, textures[12], 25, URANUS_INCLINE + 90);
             Gl.glPopMatrix();
 
 			Gl.glPushMatrix();
