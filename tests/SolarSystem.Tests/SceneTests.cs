@@ -2,7 +2,11 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Drawing.Imaging;
 using SolarSystem.BelbeVan.CameraControls;
+using SolarSystem.BelbeVan.Effects;
+using Tao.FreeGlut;
+using Tao.OpenGl;
 using Xunit;
 
 namespace SolarSystem.Tests
@@ -17,6 +21,20 @@ namespace SolarSystem.Tests
         private static void Call(string name, params object[] args) { Scene.GetMethod(name, Hidden).Invoke(null, args); }
         private static void Key(char key) { Call("keyb", (byte)key, 0, 0); }
         private static Camera Camera { get { return Get<Camera>("camera"); } }
+
+        private static readonly Glut.DisplayCallback Display = () => { };
+
+        // A 500x500 window at (200, 200), as Run opens when full screen is off.
+        static SceneTests()
+        {
+            Glut.glutInit();
+            Glut.glutInitDisplayMode(Glut.GLUT_RGBA | Glut.GLUT_DOUBLE | Glut.GLUT_DEPTH);
+            Glut.glutInitWindowSize(500, 500);
+            Glut.glutInitWindowPosition(200, 200);
+            Glut.glutCreateWindow("Solar System");
+            Glut.glutDisplayFunc(Display);
+            Glut.glutMainLoopEvent();
+        }
 
         [Fact]
         public void TexturesLoadAsBitmapsWithAlphaMapsAsLargeAsTheirColourMaps()
@@ -35,6 +53,31 @@ namespace SolarSystem.Tests
                 Assert.True(pair.Item2.Width >= pair.Item1.Width);
                 Assert.True(pair.Item2.Height >= pair.Item1.Height);
             }
+        }
+
+        [Fact]
+        public void AlphaTextureSkipsRowPaddingAndReadsOnlyTheColourMapsRows()
+        {
+            var color = new Bitmap(5, 2, PixelFormat.Format24bppRgb);
+            var alpha = new Bitmap(5, 3, PixelFormat.Format24bppRgb);
+            for (int x = 0; x < 5; x++)
+                for (int y = 0; y < 3; y++)
+                {
+                    if (y < 2) color.SetPixel(x, y, Color.FromArgb(10 * x, 100 + y, 200));
+                    alpha.SetPixel(x, y, Color.FromArgb(0, 0, 40 * x + y));
+                }
+            var textures = new int[1];
+            Gl.glGenTextures(1, textures);
+
+            Texture.LoadGLTextureWithAlphaComponent(color, alpha, ref textures, 0);
+
+            var pixels = new byte[5 * 2 * 4];
+            Gl.glGetTexImage(Gl.GL_TEXTURE_2D, 0, Gl.GL_BGRA, Gl.GL_UNSIGNED_BYTE, pixels);
+            for (int x = 0; x < 5; x++)
+                for (int y = 0; y < 2; y++)
+                    Assert.Equal(new byte[] { 200, (byte)(100 + y), (byte)(10 * (4 - x)), (byte)(40 * (4 - x) + y) },
+                        pixels.Skip((y * 5 + x) * 4).Take(4).ToArray());
+            Gl.glDeleteTextures(1, textures);
         }
 
         [Fact]

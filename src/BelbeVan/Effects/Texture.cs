@@ -67,7 +67,7 @@ namespace SolarSystem.BelbeVan.Effects
             IntPtr alphaPtr = alphadata.Scan0;
 
             int colorBytes = colordata.Stride * colorImage.Height;
-            int alphaBytes = alphadata.Stride * alphaImage.Height;
+            int alphaBytes = alphadata.Stride * colorImage.Height;
 
             byte[] colorData = new byte[colorBytes];
             byte[] alphaData = new byte[alphaBytes];
@@ -75,12 +75,11 @@ namespace SolarSystem.BelbeVan.Effects
             Marshal.Copy(colorPtr, colorData, 0, colorBytes);
             Marshal.Copy(alphaPtr, alphaData, 0, alphaBytes);
 
-            // The buffer holds 3 colour bytes plus 1 alpha byte per pixel. For a 4x2 image, the
-            // stride is 12, colorBytes is 24 and alphaBytes is 24, giving 24 + 8 = 32 bytes, which
-            // is 8 pixels of 4 bytes.
-            IntPtr ptr = Marshal.AllocHGlobal(colorBytes + alphaBytes / 3);
+            // The buffer holds 3 colour bytes plus 1 alpha byte per pixel, without the rows'
+            // stride padding, so a 4x2 image gives 8 pixels of 4 bytes, 32 bytes.
+            IntPtr ptr = Marshal.AllocHGlobal(colorImage.Width * colorImage.Height * 4);
 
-            byte[] fullImage = new byte[colorBytes + alphaBytes / 3];
+            byte[] fullImage = new byte[colorImage.Width * colorImage.Height * 4];
 
             int alphaIndex = 0;
             int colorIndex = 0;
@@ -99,9 +98,15 @@ namespace SolarSystem.BelbeVan.Effects
                     fullImage[i] = colorData[colorIndex];
                     colorIndex++;
                 }
+                // At the end of a row both indexes move past the stride padding to the next row.
+                if ((i + 1) % (colorImage.Width * 4) == 0)
+                {
+                    colorIndex = (i + 1) / (colorImage.Width * 4) * colordata.Stride;
+                    alphaIndex = (i + 1) / (colorImage.Width * 4) * alphadata.Stride;
+                }
             }
 
-            Marshal.Copy(fullImage, 0, ptr, colorBytes + alphaBytes / 3);
+            Marshal.Copy(fullImage, 0, ptr, fullImage.Length);
 
             //  Upload the pixels
             Gl.glTexImage2D(Gl.GL_TEXTURE_2D, 0, Gl.GL_RGBA8, colorImage.Width, colorImage.Height, 0, Gl.GL_BGRA, Gl.GL_UNSIGNED_BYTE, ptr);
