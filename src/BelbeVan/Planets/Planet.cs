@@ -5,7 +5,8 @@ using System.Windows.Media.Media3D;
 namespace SolarSystem.BelbeVan.Planets
 {
 	/// <summary>
-	/// Static drawing helpers that share one GLU quadric and leave the matrix stack balanced.
+	/// Static drawing helpers that delete each GLU quadric after its sphere and leave the matrix
+	/// stack balanced.
 	/// </summary>
 	class Planet
 	{
@@ -18,7 +19,7 @@ namespace SolarSystem.BelbeVan.Planets
 		{
 			Gl.glPushMatrix();
 
-			// A new quadric is created on every call and replaces the shared field.
+			// A new quadric is created on every call and deleted once the sphere is drawn.
 			q = Glu.gluNewQuadric();
 			Gl.glTranslated(position.X, position.Y, position.Z);
 
@@ -31,6 +32,7 @@ namespace SolarSystem.BelbeVan.Planets
 			// not map.
 			Glu.gluQuadricTexture(q, texture);
 			Glu.gluSphere(q, (float)radius, PLANET_SLICES, PLANET_STACKS);
+			Glu.gluDeleteQuadric(q);
 
 			Gl.glPopMatrix();
 		}
@@ -54,6 +56,7 @@ namespace SolarSystem.BelbeVan.Planets
 			Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MAG_FILTER, Gl.GL_LINEAR);
 			Glu.gluQuadricTexture(q, texture);
 			Glu.gluSphere(q, (float)radius, PLANET_SLICES, PLANET_STACKS);
+			Glu.gluDeleteQuadric(q);
 			Gl.glPopMatrix();
 
 			Gl.glPopMatrix();
@@ -70,6 +73,7 @@ namespace SolarSystem.BelbeVan.Planets
 			Gl.glTranslated(position.X, position.Y, position.Z);
 			Gl.glColor3d(CalculateColor(red), CalculateColor(green), CalculateColor(blue));
 			Glu.gluSphere(q, (float)radius, PLANET_SLICES, PLANET_STACKS);
+			Glu.gluDeleteQuadric(q);
 
 			Gl.glPopMatrix();
 		}
