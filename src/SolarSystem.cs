@@ -435,10 +435,11 @@ namespace SolarSystem
                     _animation = !_animation;
                     break;
                 case 27: //escape
-                    // Leaving game mode closes its window; a plain window is destroyed, so the
-                    // main loop ends either way.
-                    Glut.glutLeaveGameMode();
+                    // The textures are deleted while the context is still current. Leaving game
+                    // mode closes its window; a plain window is destroyed, so the main loop ends
+                    // either way.
                     Gl.glDeleteTextures(MAX_TEXTURES, textures);
+                    Glut.glutLeaveGameMode();
                     if (win != 0) Glut.glutDestroyWindow(win);
                     break;
                 case 32:
@@ -533,11 +534,11 @@ namespace SolarSystem
                 skyBox.Rotation -= (windowSizeX / 2 - x) / (10.0*_sens);
             }
 
-            // The pointer is moved back to the window centre after every movement, so each
-            // passive-motion event is an offset from the centre. The check stops an event from
-            // firing again when the pointer is already at the centre.
-            if (x != windowSizeX / 2 || y != windowSizeY / 2)
-                System.Windows.Forms.Cursor.Position = new System.Drawing.Point(windowSizeX / 2, windowSizeY / 2);
+            // While mouse look is on, the pointer is moved back to the window centre after every
+            // movement, so each passive-motion event is an offset from the centre. The check
+            // stops an event from firing again when the pointer is already at the centre.
+            if (_mouseMove && (x != windowSizeX / 2 || y != windowSizeY / 2))
+                Glut.glutWarpPointer(windowSizeX / 2, windowSizeY / 2);
         }
 
         static private void reshape(int width, int height)

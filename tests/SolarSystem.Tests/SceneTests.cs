@@ -158,6 +158,19 @@ namespace SolarSystem.Tests
         }
 
         [Fact]
+        public void EscDestroysTheSceneWindow()
+        {
+            int testWindow = Glut.glutGetWindow();
+            Set("win", Glut.glutCreateWindow("Solar System"));
+            Glut.glutDisplayFunc(Display);
+            Key((char)27);
+            Glut.glutMainLoopEvent();
+            Assert.Equal(0, Glut.glutGetWindow());
+            Set("win", 0);
+            Glut.glutSetWindow(testWindow);
+        }
+
+        [Fact]
         public void EnterSpaceIAndMToggleTheirSettings()
         {
             var toggles = new[] { Tuple.Create('\r', "_animation"), Tuple.Create(' ', "_orbits"), Tuple.Create('i', "_invertMouse"), Tuple.Create('m', "_mouseMove") };
@@ -194,6 +207,18 @@ namespace SolarSystem.Tests
             Set("_invertMouse", true);
             Call("mouse", 512, 324);
             Assert.True(Camera.View.Y < 100);
+
+            Set("windowSizeX", 500);
+            Set("windowSizeY", 500);
+            Call("mouse", 100, 100);
+            Glut.glutMainLoopEvent();
+            Assert.Equal(new Point(450, 450), System.Windows.Forms.Cursor.Position);
+
+            Set("_mouseMove", false);
+            System.Windows.Forms.Cursor.Position = new Point(300, 300);
+            Call("mouse", 100, 100);
+            Glut.glutMainLoopEvent();
+            Assert.Equal(new Point(300, 300), System.Windows.Forms.Cursor.Position);
         }
     }
 }
