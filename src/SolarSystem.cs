@@ -174,7 +174,7 @@ namespace SolarSystem
             Gl.glDepthFunc(Gl.GL_LEQUAL);
             Gl.glEnable(Gl.GL_NORMALIZE);
             Gl.glEnable(Gl.GL_COLOR_MATERIAL);
-            Gl.glEnable(Gl.GL_SMOOTH);
+            Gl.glShadeModel(Gl.GL_SMOOTH);
             Gl.glEnable(Gl.GL_TEXTURE_2D);
 
             Gl.glEnable(Gl.GL_BLEND);
@@ -394,11 +394,8 @@ namespace SolarSystem
             currentFrameTime = DateTime.Now;
             try
             {
-                // Elapsed seconds are taken from the text of the TimeSpan, keeping only the digits
-                // after the first '.'. For a 16 ms frame that text ends in ".0160000", so the
-                // value is 0.016. A frame shorter than 1 ms has no fractional part in the text,
-                // and Split()[1] throws; the catch then leaves frameTime at its previous value.
-                frameTime = Convert.ToDouble("0." + (currentFrameTime - lastFrameTime).ToString().Split('.')[1], System.Globalization.CultureInfo.InvariantCulture);
+                // Elapsed seconds of the frame, whole seconds included; a 16 ms frame gives 0.016.
+                frameTime = (currentFrameTime - lastFrameTime).TotalSeconds;
             }
             catch
             {

@@ -108,8 +108,8 @@ namespace SolarSystem.BelbeVan.Effects
                 Gl.glNormal3d(0, -1, -0.5);
                 Gl.glVertex3d(e.X, e.Y, e.Z);
                 Gl.glVertex3d(f.X, f.Y, f.Z);
-                Gl.glVertex3d(a.X, a.Y, a.Z);
                 Gl.glVertex3d(d.X, d.Y, d.Z);
+                Gl.glVertex3d(a.X, a.Y, a.Z);
                 Gl.glEnd();
                 // Left Face
                 Gl.glBegin(Gl.GL_TRIANGLES);

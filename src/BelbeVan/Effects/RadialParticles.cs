@@ -24,9 +24,9 @@ namespace SolarSystem.BelbeVan.Effects
         private readonly double[] color = new double[3];
         
         /// <summary>
-        /// The color arguments are stored in the order red, blue, green and sent to glColor3d in
-        /// that same order. Values are on a 0 to 255 scale. fadeFactor is stored and startFade is
-        /// taken as a parameter, but the shown drawing uses neither.
+        /// The color arguments come in the order red, blue, green and are stored in the order
+        /// red, green, blue that glColor3d takes. Values are on a 0 to 255 scale. fadeFactor is
+        /// stored and startFade is taken as a parameter, but the shown drawing uses neither.
         /// </summary>
         public RadialParticles(int nParticles, int minLife, int maxLife,
             double red, double blue, double green, double fadeFactor, double startFade)
@@ -41,8 +41,8 @@ namespace SolarSystem.BelbeVan.Effects
             _fadeFactor = fadeFactor;
 
             color[0] = CalculateColor(red);
-            color[1] = CalculateColor(blue);
-            color[2] = CalculateColor(green);
+            color[1] = CalculateColor(green);
+            color[2] = CalculateColor(blue);
 
             GenerateRadialParticles();
         }
