@@ -128,7 +128,6 @@ namespace SolarSystem
                 Glut.glutGameModeString(resolution);
                 if (Glut.glutEnterGameMode() == 0)
                 {
-                    Glut.glutInitWindowPosition(0, 0);
                     win = Glut.glutCreateWindow("Solar System");
                     Glut.glutFullScreen();
                 }
@@ -392,15 +391,8 @@ namespace SolarSystem
 
             //Timing
             currentFrameTime = DateTime.Now;
-            try
-            {
-                // Elapsed seconds of the frame, whole seconds included; a 16 ms frame gives 0.016.
-                frameTime = (currentFrameTime - lastFrameTime).TotalSeconds;
-            }
-            catch
-            {
-                // ignored
-            }
+            // Elapsed seconds of the frame, whole seconds included; a 16 ms frame gives 0.016.
+            frameTime = (currentFrameTime - lastFrameTime).TotalSeconds;
             lastFrameTime = currentFrameTime;
         }
 
