@@ -302,7 +302,7 @@ namespace SolarSystem
 
             // The asteroid belt is drawn after LIGHT1 is off, so only LIGHT0 from the sun lights
             // it.
-            asteroidBelt.Draw(176, STRAFE_RIGHT, 165);
+            asteroidBelt.Draw(176, 150, 165);
 
             Gl.glPushMatrix();
                 Gl.glRotated(orbitEarth, 0.0, 0.0, 1.0); 
@@ -383,7 +383,7 @@ namespace SolarSystem
 
             // The sun bloom sprite is drawn last, after all opaque bodies, so that alpha blending
             // mixes it over whatever is already in the depth buffer.
-            Sprite.DrawSquare(ZERO_POINT, camera.Position, 4800, AU, textures[13]);
+            Sprite.DrawSquare(ZERO_POINT, camera.Position, 4800, 1800, textures[13]);
 
             Gl.glPopMatrix();
 
