@@ -147,7 +147,7 @@ namespace SolarSystem
             _invertMouse = invertMouse;
             // This turns the sensitivity setting around so that a higher setting gives a lower
             // divisor. A setting of 1 becomes 10 and a setting of 10 becomes 1. A setting of 11
-            // gives 0, and line 464 then divides by zero.
+            // gives 0, and mouse then divides by zero.
             _sens = -(sens - 11);
             _animation = animation;
             _orbits = orbits;
@@ -250,7 +250,7 @@ namespace SolarSystem
             Gl.glEnable(Gl.GL_LIGHT2);
             float[] globalAmbient = { 0.9f, 0.9f, 0.9f, 1.0f };
             Gl.glLightfv(Gl.GL_LIGHT2, Gl.GL_AMBIENT, globalAmbient);
-            // The skybox is 2.2 times Pluto's orbit radius, and the far plane on line 239 is 3.2
+            // The skybox is 2.2 times Pluto's orbit radius, and the far plane set below is 3.2
             // times that radius. The far plane has to stay beyond the box, or the box gets
             // clipped.
             skyBox.RenderSkybox(camera.Position, new System.Windows.Media.Media3D.Vector3D(PLUTO_POSITION.X*2.2, PLUTO_POSITION.X * 2.2, PLUTO_POSITION.X * 2.2),
@@ -283,7 +283,7 @@ namespace SolarSystem
                 Gl.glEnable(Gl.GL_LIGHT1);
             }
             {
-                // Y and Z are swapped and Y is negated to undo the 90 degree rotation on line 246.
+                // Y and Z are swapped and Y is negated to undo the 90 degree rotation above.
                 // This places LIGHT1 at the camera's position in world space.
                 float[] lightPosMoon = {(float) camera.Position.X, (float) camera.Position.Z, -(float) camera.Position.Y,
                     1.0f };
