@@ -43,8 +43,8 @@ namespace SolarSystem.BelbeVan.Planets
         /// </summary>
         public static Point3D Calculate2DOrbitalMovement(ref Point3D p, Point3D centerOfOrbit, double radius, double degreesOfMovement)
         {
-            double tp = p.X - centerOfOrbit.X;
-            double xp = p.Y - centerOfOrbit.Y;
+            double x = p.X - centerOfOrbit.X;
+            double y = p.Y - centerOfOrbit.Y;
 
             double angle = 0;
 
@@ -53,25 +53,25 @@ namespace SolarSystem.BelbeVan.Planets
                 // This recovers p's current angle in the range 0 to 2 pi by quadrant. A point
                 // exactly at the centre matches no branch, so its angle stays 0 and it lands at
                 // (center.X + radius, center.Y).
-                if (tp > 0 && xp >= 0)
+                if (x > 0 && y >= 0)
                 {
-                    angle = Math.Atan(xp / tp);
+                    angle = Math.Atan(y / x);
                 }
-                else if (tp > 0 && xp < 0)
+                else if (x > 0 && y < 0)
                 {
-                    angle = Math.Atan(xp / tp) + 6.28318;
+                    angle = Math.Atan(y / x) + 6.28318;
                 }
-                else if (tp < 0)
+                else if (x < 0)
                 {
-                    angle = Math.Atan(xp / tp) + 3.14159;
+                    angle = Math.Atan(y / x) + 3.14159;
                 }
-                else if (tp == 0 && xp > 0)
+                else if (x == 0 && y > 0)
                 {
                     angle = 1.570795;
                 }
-                else if (tp == 0 && xp < 0)
+                else if (x == 0 && y < 0)
                 {
-                    angle = 4.712384999999999;
+                    angle = 3 * 1.570795;
                 }
             }
             catch
@@ -79,10 +79,10 @@ namespace SolarSystem.BelbeVan.Planets
                 return p;
             }
 
-            tp = radius * Math.Cos(angle + Deg2Rad(degreesOfMovement));
-            xp = radius * Math.Sin(angle + Deg2Rad(degreesOfMovement));
+            x = radius * Math.Cos(angle + Deg2Rad(degreesOfMovement));
+            y = radius * Math.Sin(angle + Deg2Rad(degreesOfMovement));
 
-            p = new Point3D(tp + centerOfOrbit.X, xp + centerOfOrbit.Y, 0);
+            p = new Point3D(x + centerOfOrbit.X, y + centerOfOrbit.Y, 0);
 
             return p;
         }
