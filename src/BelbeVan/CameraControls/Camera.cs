@@ -15,7 +15,7 @@ namespace SolarSystem.BelbeVan.CameraControls
     {
         private Point3D pos;         // camera's position
         private Point3D view;        // camera's view
-        private Vector3D up;         // camera's direction
+        private Vector3D up;         // camera's up vector
         private Vector3D strafe;     // camera's strafe
         private VectorFunctions vf = new VectorFunctions();
     
@@ -60,9 +60,7 @@ namespace SolarSystem.BelbeVan.CameraControls
         /// </summary>
         public void MoveCamera(double direction)
         {
-            Vector3D Vector = new Vector3D(0.0, 0.0, 0.0);
-
-            Vector = view - pos;            // get the view vector
+            Vector3D Vector = view - pos;   // get the view vector
             Vector.Normalize();             // normalize the view vector
 
             UpdateCamera(Vector, direction);
@@ -72,10 +70,10 @@ namespace SolarSystem.BelbeVan.CameraControls
         /// Both points receive the same offset, so the view direction stays unchanged and only the
         /// camera translates.
         /// </summary>
-        private void UpdateCamera(Vector3D dir, double newDir)
+        private void UpdateCamera(Vector3D dir, double distance)
         {
-            pos += dir * newDir;
-            view += dir * newDir;          
+            pos += dir * distance;
+            view += dir * distance;          
         }
 
         public void StrafeCam(double direction)
@@ -96,34 +94,29 @@ namespace SolarSystem.BelbeVan.CameraControls
 
         private void CalculateStrafe()
         {
-            Vector3D View = new Vector3D(0.0, 0.0, 0.0);
-            Vector3D Strafe;
-
-            View = view - pos;              // get the view vector
+            Vector3D View = view - pos;     // get the view vector
             View.Normalize();               // normalize the view vector
 
             // The cross product of the view direction and up points to the camera's side; it is
             // not normalized, so strafe speed depends on the angle between view and up.
-            Strafe = vf.CrossProduct(View, up);   // cross product of two 3d vectors
-
-            strafe = Strafe;
+            strafe = vf.CrossProduct(View, up);   // cross product of two 3d vectors
         }
 
-        public void RotateCamera(double angle, double xSpeed, double ySpeed, double zSpeed)
+        public void RotateCamera(double angle, double xAxis, double yAxis, double zAxis)
         {
-            RotateCamera(angle, new Vector3D(xSpeed, ySpeed, zSpeed));
+            RotateCamera(angle, new Vector3D(xAxis, yAxis, zAxis));
         }
 
-        public void RotateCamera(double angle, Vector3D speed)
+        public void RotateCamera(double angle, Vector3D axis)
         {
             CQuaternion q1 = new CQuaternion();
             // The offset from pos to view is embedded as a pure quaternion with w = 0 so that it
             // can be rotated by conjugation.
             CQuaternion q2 = new CQuaternion(view.X - pos.X, view.Y - pos.Y, view.Z - pos.Z, 0);
 
-            // q1 created so that it rotates by the angle about vector (xSpeed, ySpeed, zSpeed), so when
-            // it operates on the vector q2, we get a rotated q2.
-            q1.Rotatev(angle, speed);
+            // q1 created so that it rotates by the angle about the axis, so when it operates on the
+            // vector q2, we get a rotated q2.
+            q1.Rotatev(angle, axis);
 
             // Applying q * v * q-conjugate rotates v about the axis passed to Rotatev while
             // keeping its length.
@@ -145,8 +138,8 @@ namespace SolarSystem.BelbeVan.CameraControls
 
             // Horizontal cursor movement becomes yaw. With sensitivity 1, a cursor 20 px left of
             // the centre gives an angle of 20 / 10 = 2.
-            double angleY = (double)(midX - mousePosX) / (10 * sensitivity);
-            double angleZ = (double)(midY - mousePosY) / (10 * sensitivity);
+            double angleY = (midX - mousePosX) / (10 * sensitivity);
+            double angleZ = (midY - mousePosY) / (10 * sensitivity);
 
             Vector3D vAxis;
             Vector3D vView = view - pos;
