@@ -214,13 +214,10 @@ namespace SolarSystem
             String[] vs = readFile("BelbeVan\\\\Planets2\\\\Shaders\\\\phong.vert");
             String[] fs = readFile("BelbeVan\\\\Planets2\\\\Shaders\\\\phong.frag");
 
-            string[] source = vs;
-            string[] fsource = fs;
-
             // The count is 1, so only the first element of each line array is passed as shader
             // source.
-            Gl.glShaderSource(vertexShader, 1, source, (int[]) null);
-            Gl.glShaderSource(fragmentShader, 1, fsource, (int[]) null);
+            Gl.glShaderSource(vertexShader, 1, vs, null);
+            Gl.glShaderSource(fragmentShader, 1, fs, null);
 
             Gl.glCompileShader(vertexShader);
             Gl.glCompileShader(fragmentShader);
@@ -263,7 +260,7 @@ namespace SolarSystem
             Gl.glLoadIdentity();
             // The near plane is 1 and the far plane reaches past Pluto's orbit. Changing the near
             // plane changes depth precision across the whole scene.
-            Glu.gluPerspective(fovY, (double)windowSizeX / (double)windowSizeY, 1, PLUTO_POSITION.X * 3.2);
+            Glu.gluPerspective(fovY, (double)windowSizeX / windowSizeY, 1, PLUTO_POSITION.X * 3.2);
             Gl.glMatrixMode(Gl.GL_MODELVIEW);
             Gl.glLoadIdentity();
             Glu.gluLookAt(camera.Position.X, camera.Position.Y, camera.Position.Z,

@@ -21,12 +21,12 @@ namespace SolarSystem.BelbeVan.MyMath
             W = 1;
         }
 
-        public CQuaternion(double xAxis, double yAxis, double zAxis, double wAxis)
+        public CQuaternion(double x, double y, double z, double w)
         {
-            _x = xAxis;
-            _y = yAxis;
-            _z = zAxis;
-            _w = wAxis;
+            _x = x;
+            _y = y;
+            _z = z;
+            _w = w;
         }
 
         public double X
