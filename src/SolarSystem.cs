@@ -245,8 +245,8 @@ namespace SolarSystem
             // LIGHT2 gives the skybox an ambient level of 0.9 and is switched off straight after.
             // This keeps the backdrop bright without lighting the planets with it.
             Gl.glEnable(Gl.GL_LIGHT2);
-            float[] globalAmbient = { 0.9f, 0.9f, 0.9f, 1.0f };
-            Gl.glLightfv(Gl.GL_LIGHT2, Gl.GL_AMBIENT, globalAmbient);
+            float[] lightAmbient = { 0.9f, 0.9f, 0.9f, 1.0f };
+            Gl.glLightfv(Gl.GL_LIGHT2, Gl.GL_AMBIENT, lightAmbient);
             // The skybox is 2.2 times Pluto's orbit radius, and the far plane set below is 3.2
             // times that radius. The far plane has to stay beyond the box, or the box gets
             // clipped.
@@ -273,20 +273,20 @@ namespace SolarSystem
 
             {
                 float[] lightPos = { 0f, 0.0f, 0f, 1.0f };
-                float[] lModelAmbient = { 0.5f,0.5f, 0.5f, 1.0f };
+                float[] lightDiffuse = { 0.5f,0.5f, 0.5f, 1.0f };
 
-                Gl.glLightfv(Gl.GL_LIGHT0, Gl.GL_DIFFUSE, lModelAmbient);
+                Gl.glLightfv(Gl.GL_LIGHT0, Gl.GL_DIFFUSE, lightDiffuse);
                 Gl.glLightfv(Gl.GL_LIGHT0, Gl.GL_POSITION, lightPos);
                 Gl.glEnable(Gl.GL_LIGHT1);
             }
             {
                 // Y and Z are swapped and Y is negated to undo the 90 degree rotation above.
                 // This places LIGHT1 at the camera's position in world space.
-                float[] lightPosMoon = {(float) camera.Position.X, (float) camera.Position.Z, -(float) camera.Position.Y,
+                float[] lightPosCamera = {(float) camera.Position.X, (float) camera.Position.Z, -(float) camera.Position.Y,
                     1.0f };
-                float[] lModelAmbient = { 0.9f, 0.9f, 0.9f, 1.0f };
-                Gl.glLightfv(Gl.GL_LIGHT1, Gl.GL_POSITION, lightPosMoon);
-                Gl.glLightfv(Gl.GL_LIGHT1, Gl.GL_DIFFUSE, lModelAmbient);
+                float[] lightDiffuse = { 0.9f, 0.9f, 0.9f, 1.0f };
+                Gl.glLightfv(Gl.GL_LIGHT1, Gl.GL_POSITION, lightPosCamera);
+                Gl.glLightfv(Gl.GL_LIGHT1, Gl.GL_DIFFUSE, lightDiffuse);
             }
             // The sun's spin reuses Jupiter's orbit angle, and it is drawn while LIGHT1 is on.
             // LIGHT1 is switched off before the planets are drawn.
