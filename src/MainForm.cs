@@ -23,7 +23,7 @@ namespace SolarSystem
 			this.listBoxRefreshRate.SelectedIndex = 0;
 		}
 
-		private void SelectExample()
+		private void RunSolarSystem()
 		{
 
 			object[] parameters = new object[8];
@@ -53,7 +53,7 @@ namespace SolarSystem
 
 		private void btnRun_Click(object sender, EventArgs e)
 		{
-			SelectExample();
+			RunSolarSystem();
 		}
 
 		private void btnQuit_Click(object sender, EventArgs e)
