@@ -60,10 +60,10 @@ namespace SolarSystem.BelbeVan.CameraControls
         /// </summary>
         public void MoveCamera(double direction)
         {
-            Vector3D Vector = view - pos;   // get the view vector
-            Vector.Normalize();             // normalize the view vector
+            Vector3D vView = view - pos;   // get the view vector
+            vView.Normalize();             // normalize the view vector
 
-            UpdateCamera(Vector, direction);
+            UpdateCamera(vView, direction);
         }
 
         /// <summary>
@@ -94,12 +94,12 @@ namespace SolarSystem.BelbeVan.CameraControls
 
         private void CalculateStrafe()
         {
-            Vector3D View = view - pos;     // get the view vector
-            View.Normalize();               // normalize the view vector
+            Vector3D vView = view - pos;     // get the view vector
+            vView.Normalize();               // normalize the view vector
 
             // The cross product of the view direction and up points to the camera's side; it is
             // not normalized, so strafe speed depends on the angle between view and up.
-            strafe = vf.CrossProduct(View, up);   // cross product of two 3d vectors
+            strafe = vf.CrossProduct(vView, up);   // cross product of two 3d vectors
         }
 
         public void RotateCamera(double angle, double xAxis, double yAxis, double zAxis)
