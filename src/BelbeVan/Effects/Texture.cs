@@ -77,9 +77,10 @@ namespace SolarSystem.BelbeVan.Effects
 
             // The buffer holds 3 colour bytes plus 1 alpha byte per pixel, without the rows'
             // stride padding, so a 4x2 image gives 8 pixels of 4 bytes, 32 bytes.
-            IntPtr ptr = Marshal.AllocHGlobal(colorImage.Width * colorImage.Height * 4);
+            int rowBytes = colorImage.Width * 4;
+            byte[] fullImage = new byte[rowBytes * colorImage.Height];
 
-            byte[] fullImage = new byte[colorImage.Width * colorImage.Height * 4];
+            IntPtr ptr = Marshal.AllocHGlobal(fullImage.Length);
 
             int alphaIndex = 0;
             int colorIndex = 0;
@@ -99,10 +100,10 @@ namespace SolarSystem.BelbeVan.Effects
                     colorIndex++;
                 }
                 // At the end of a row both indexes move past the stride padding to the next row.
-                if ((i + 1) % (colorImage.Width * 4) == 0)
+                if ((i + 1) % rowBytes == 0)
                 {
-                    colorIndex = (i + 1) / (colorImage.Width * 4) * colordata.Stride;
-                    alphaIndex = (i + 1) / (colorImage.Width * 4) * alphadata.Stride;
+                    colorIndex = (i + 1) / rowBytes * colordata.Stride;
+                    alphaIndex = (i + 1) / rowBytes * alphadata.Stride;
                 }
             }
 
